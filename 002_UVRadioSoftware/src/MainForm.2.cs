@@ -506,8 +506,10 @@ namespace UV_Radio_Software
     /// </summary>
     public bool CheckSubaudio(string s)
         {
-            if (s == "无")
+            if (s == None[0] || s == None[1])
                 return true;
+            if (s == "")
+                return false;
             if (s[0] != 'D')
             {
                 if (s.Length < 2)
@@ -964,6 +966,263 @@ namespace UV_Radio_Software
         for (int j = 2; j < 13; j++)
             listChannel.Items[channo].SubItems[j].Text = "";
     }
+    #region 内置变量
+    public const string PortKey = "UV_Radio_Software";
+    public byte[] bufChInfo = new byte[130 * 16];
+    public byte[] bufConfigSave = new byte[48];
+    public byte[] bufConfigInit = {
+        0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
+        0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
+        0x55, 0x61, 0x85, 0x22, 0x84, 0x00, 0x81, 0x00, 0x00, 0x00, 0x00, 0x40, 0x00, 0x00, 0x03, 0x75 };
+    public byte[] bufVFOInit = {
+        0x00, 0xdd, 0x40, 0xa0, 0x30, 0x00, 0x00, 0xdd, 0x40, 0xa0, 0x30, 0x00, 0x04, 0x00, 0x00, 0x00,
+        0x02, 0x97, 0xc1, 0xe0, 0x30, 0x00, 0x02, 0x97, 0xc1, 0xe0, 0x30, 0x00, 0x10, 0x00, 0x00, 0x00 };
+    public CheckBox[] bufBand = new CheckBox[23];
+    public int Language = 0;
+    public string[] On_Off = { "关", "开", "Off", "On" };
+    public string[] PowerItem = { "高", "低", "High", "Low" };
+    public string[] BandItem = { "宽带", "窄带", "Wide", "Narrow" };
+    public string[] ScanAdd = { "删除", "添加", "Del", "Add" };
+    public string[] Encrypt = { "关", "跳频1", "跳频2", "跳频3", "Off", "Hop 1", "Hop 2", "Hop 3" };
+    public string[] DcsStandard = { "关", "标准", "自定义", "Off", "Standard", "Custom" };
+    public string[] None = { "无", "None" };
+    public string[] DCS_NO = new string[512];
+    private int editRow = -1;
+    private int topRow = 0;
+    #endregion
+
+    #region 多语言
+    public void SetLanguage(int lang)
+        {
+            object[] items = { this, mbtnFile, mbtnNew, mbtnOpen, mbtnSave, mbtnExit, mbtnProgram, mbtnRead, mbtnWrite, mbtnPort,
+                mbtnLanguage, mbtnHelp, mbtnAbout, tbtnNew, tbtnOpen, tbtnSave, tbtnRead, tbtnWrite, tbtnPort, tbtnLock, tbtnUnlock,
+                tbtnAbout, labPort, toolStripStatusLabel7, tabPage1, tabPage2, tabPage3, label1, label2,
+                label30, label7, label8, label6, label17, label13, label21, label31, label22, label20, label19, label9, label10, label11,
+                label29, label34, label15, label28, label26, label27, label12, label16, label14, label24, label25, label32, label33,
+                label23, label5, label4, chboxPwChange, columnHeader2, columnHeader3, columnHeader4, columnHeader5, columnHeader6,
+                columnHeader7, columnHeader8, columnHeader9, columnHeader10, columnHeader11, columnHeader12, columnHeader13 };
+            string[] texts = lang == 0 ? new string[] { "UV对讲机写频软件", "文件(&F)", "新建(&N)", "打开(&O)", "保存(&S)", "退出(&X)",
+                "编程(&P)", "读频(&R)", "写频(&W)", "端口(&C)", "语言(&L)", "帮助(&H)", "关于(&A)", "新建", "打开", "保存", "读频", "写频",
+                "端口", "锁定", "解锁", "关于", "端口:", "时间:", "基本设置", "信道", "发射限制", "勾选的频段允许发射",
+                "警告：用户如需开放本页频段的发射功能，请确认机器是否支持该部分频段，并选择合适频段的天线进行匹配！",
+                "语言", "语音提示", "按键音", "显示模式", "信道状态", "省电模式", "键盘锁", "背光", "背光时间", "发射超时", "静噪等级",
+                "声控", "声控等级", "声控延时", "确认音", "尾音消除", "加扰", "步进", "偏移方向", "偏移频率", "双守", "发射优先",
+                "当前区域", "A区信道", "B区信道", "收音机波段", "收音机待机", "收音机频率", "旧密码", "新密码", "修改密码",
+                "信道", "接收频率", "接收亚音", "发射频率", "发射亚音", "功率", "发射限制", "带宽", "扫描", "跳频", "DCS输入", "DCS码" }
+                : new string[] { "UV Radio Software", "&File", "&New", "&Open", "&Save", "E&xit", "&Program", "&Read", "&Write",
+                "&Port", "&Language", "&Help", "&About", "New", "Open", "Save", "Read", "Write", "Port", "Lock", "Unlock", "About",
+                "Port:", "Time:", "Settings", "Channels", "TX Allow", "Checked bands may transmit",
+                "Notice: Please use an appropriate antenna to match the frequecnies in this page!",
+                "Language", "Voice", "Beep", "Display", "CH Mode", "Battery Save", "Key Lock", "Backlight", "Backlight Time", "TOT",
+                "Squelch", "VOX", "VOX Level", "VOX Delay", "Roger", "Tail Elim.", "Scramble", "Step", "Offset Dir", "Offset (MHz)",
+                "Dual Watch", "TX Priority", "Current Area", "Area A CH", "Area B CH", "Radio Band", "Radio Standby",
+                "Radio (MHz)", "Old Password", "New Password", "Change Password",
+                "CH", "RX Freq", "RX Tone", "TX Freq", "TX Tone", "Power", "TX Limit", "Band", "Scan", "Hopping", "DCS Input", "DCS Code" };
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (items[i] is Control)
+                    ((Control)items[i]).Text = texts[i];
+                else if (items[i] is ToolStripItem)
+                    ((ToolStripItem)items[i]).Text = texts[i];
+                else ((ColumnHeader)items[i]).Text = texts[i];
+            }
+            mbtnCN.Checked = lang == 0;
+            mbtnEN.Checked = lang == 1;
+
+            string off = On_Off[lang * 2];
+            ComboBox[] boxes = { cboxDisplayMode, cboxCHState, cboxTXPriority, cboxKeyLock, cboxBatterySave, cboxScrambCode, cboxTOT, cboxOffsetDir };
+            string[] lists = { lang == 0 ? "频率|信道" : "Frequency|Channel", lang == 0 ? "频率模式|信道模式" : "VFO|Channel",
+                lang == 0 ? "当前信道|忙信道" : "Current|Busy", lang == 0 ? "手动|自动" : "Manual|Auto", off + "|1:1|1:2|1:3|1:4",
+                off + "|1|2|3|4|5|6|7|8", off + "|15s|30s|45s|60s|90s|120s|180s|240s|300s|600s", off + "|+|-" };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                string[] list = lists[i].Split('|');
+                SetItems(boxes[i], list, 0, list.Length);
+            }
+            foreach (ComboBox box in new ComboBox[] { cboxVoice, cboxBeep, cboxVOX, cboxDualStandby, cboxRogger, cboxBackLightOnOff,
+                cboxRadioStanby, cboxTail, cboxTxLimit })
+                SetItems(box, On_Off, lang * 2, 2);
+            SetItems(cboxPower, PowerItem, lang * 2, 2);
+            SetItems(cboxBand, BandItem, lang * 2, 2);
+            SetItems(cboxScan, ScanAdd, lang * 2, 2);
+            SetItems(cboxHopping, Encrypt, lang * 4, 4);
+            SetItems(cboxDcsInput, DcsStandard, lang * 3, 3);
+            string[] tones = new string[1 + 50 + 1024];
+            tones[0] = None[lang];
+            ("67.0 69.3 71.9 74.4 77.0 79.7 82.5 85.4 88.5 91.5 94.8 97.4 100.0 103.5 107.2 110.9 114.8 118.8 123.0 127.3 131.8 " +
+                "136.5 141.3 146.2 151.4 156.7 159.8 162.2 165.5 167.9 171.3 173.8 177.3 179.9 183.5 186.2 189.9 192.8 196.6 " +
+                "199.5 203.5 206.5 210.7 218.1 225.7 229.1 233.6 241.8 250.3 254.1").Split(' ').CopyTo(tones, 1);
+            for (int i = 0; i < 512; i++)
+            {
+                tones[51 + i] = DCS_NO[i] + "N";
+                tones[563 + i] = DCS_NO[i] + "I";
+            }
+            SetItems(cboxRxSub, tones, 0, tones.Length);
+            SetItems(cboxTxSub, tones, 0, tones.Length);
+        }
+    private void SetItems(ComboBox box, string[] items, int first, int count)
+        {
+            box.Items.Clear();
+            for (int i = first; i < first + count; i++)
+                box.Items.Add(items[i]);
+        }
+    #endregion
+
+    #region 信道编辑
+    private void listChannel_MouseClick(object sender, MouseEventArgs e)
+        {
+            StoreRow();
+            if (listChannel.SelectedItems.Count == 0)
+                return;
+            ListViewItem item = listChannel.SelectedItems[0];
+            editRow = item.Index;
+            topRow = listChannel.TopItem.Index;
+            PositionControl();
+            HideControl();
+            if (item.SubItems[2].Text != "")
+            {
+                txtRxFreq.Text = item.SubItems[2].Text;
+                cboxRxSub.Text = item.SubItems[3].Text;
+                txtTxFreq.Text = item.SubItems[4].Text;
+                cboxTxSub.Text = item.SubItems[5].Text;
+                ComboBox[] boxes = { cboxPower, cboxTxLimit, cboxBand, cboxScan, cboxHopping, cboxDcsInput };
+                for (int i = 0; i < boxes.Length; i++)
+                    boxes[i].SelectedItem = item.SubItems[6 + i].Text;
+                txtDcsCode.Text = item.SubItems[12].Text;
+            }
+            foreach (Control c in tabPage2.Controls)
+                c.Visible = true;
+            txtRxFreq.Focus();
+        }
+    /// <summary>
+    /// Stores the editors into the row they lie over, then hides them. A wrong value is refused
+    /// with a message and the row keeps its texts.
+    /// </summary>
+    public void StoreRow()
+        {
+            if (editRow < 0)
+                return;
+            ListViewItem item = listChannel.Items[editRow];
+            string rx = txtRxFreq.Text, tx = txtTxFreq.Text == "" ? rx : txtTxFreq.Text;
+            string code = txtDcsCode.Text == "" ? "0" : txtDcsCode.Text;
+            int number;
+            string field = null;
+            if (rx == "")
+                ClearRow(editRow);
+            else if (!CheckRxFreq(rx))
+                field = columnHeader3.Text;
+            else if (!CheckTxFreq(tx, rx))
+                field = columnHeader5.Text;
+            else if (!CheckSubaudio(cboxRxSub.Text))
+                field = columnHeader4.Text;
+            else if (!CheckSubaudio(cboxTxSub.Text))
+                field = columnHeader6.Text;
+            else if (!int.TryParse(code, out number))
+                field = columnHeader13.Text;
+            else
+            {
+                string[] texts = { FreqToList(rx), SubaudioToList(cboxRxSub.Text), FreqToList(tx), SubaudioToList(cboxTxSub.Text),
+                    cboxPower.Text, cboxTxLimit.Text, cboxBand.Text, cboxScan.Text, cboxHopping.Text, cboxDcsInput.Text, code };
+                for (int i = 0; i < texts.Length; i++)
+                    item.SubItems[2 + i].Text = texts[i];
+            }
+            editRow = -1;
+            HideControl();
+            if (field != null)
+                MessageBox.Show(this, (Language == 0 ? "输入错误: " : "Wrong value: ") + field, Text);
+        }
+    #endregion
+    #region 菜单和工具栏
+    private void btnNew_Click(object sender, EventArgs e)
+        {
+            StoreRow();
+            SetPanel(false);
+        }
+    private void btnOpen_Click(object sender, EventArgs e)
+        {
+            StoreRow();
+            OpenFileDialog dialog = new OpenFileDialog();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                OpenFile(dialog.FileName);
+        }
+    private void btnSave_Click(object sender, EventArgs e)
+        {
+            StoreRow();
+            SaveData();
+            SaveFileDialog dialog = new SaveFileDialog();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                SaveFile(dialog.FileName);
+        }
+    /// <summary>
+    /// Loads an image of bufConfigSave (48 bytes) and bufChInfo (2,080 bytes); a file of another
+    /// size is refused and nothing changes.
+    /// </summary>
+    public void OpenFile(string name)
+        {
+            byte[] image = System.IO.File.ReadAllBytes(name);
+            if (image.Length != bufConfigSave.Length + bufChInfo.Length)
+            {
+                MessageBox.Show(this, (Language == 0 ? "文件大小错误: " : "Wrong file size: ") + name, Text);
+                return;
+            }
+            Array.Copy(image, bufConfigSave, bufConfigSave.Length);
+            Array.Copy(image, bufConfigSave.Length, bufChInfo, 0, bufChInfo.Length);
+            SetPanel(true);
+        }
+    public void SaveFile(string name)
+        {
+            byte[] image = new byte[bufConfigSave.Length + bufChInfo.Length];
+            bufConfigSave.CopyTo(image, 0);
+            bufChInfo.CopyTo(image, bufConfigSave.Length);
+            System.IO.File.WriteAllBytes(name, image);
+        }
+    private void btnRead_Click(object sender, EventArgs e)
+        {
+            StoreRow();
+            FormRead = new ReadForm(this);
+            if (FormRead.ShowDialog(this) == DialogResult.OK)
+                SetPanel(true);
+        }
+    private void btnWrite_Click(object sender, EventArgs e)
+        {
+            StoreRow();
+            SaveData();
+            FormWrite = new WriteForm(this);
+            FormWrite.ShowDialog(this);
+        }
+    private void btnPort_Click(object sender, EventArgs e)
+        {
+            new PortForm(this).ShowDialog(this);
+        }
+    private void btnAbout_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(this, Text + "\r\nV" + Application.ProductVersion, tbtnAbout.Text);
+        }
+    private void mbtnLanguage_Click(object sender, EventArgs e)
+        {
+            StoreRow();
+            SaveData();
+            Language = sender == mbtnEN ? 1 : 0;
+            SetLanguage(Language);
+            SetPanel(true);
+        }
+    private void tbtnLock_Click(object sender, EventArgs e)
+        {
+            tabPage3.Enabled = sender == tbtnUnlock;
+        }
+    private void CH_CheckedChanged(object sender, EventArgs e)
+        {
+            CheckBox band = (CheckBox)sender;
+            band.ForeColor = band.CheckState == CheckState.Checked ? System.Drawing.Color.Green : System.Drawing.Color.Black;
+        }
+    private void timer1_Tick(object sender, EventArgs e)
+        {
+            labDate.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            // A ListView has no scroll event: a row whose editors no longer lie over it is left.
+            if (editRow >= 0 && listChannel.TopItem != null && listChannel.TopItem.Index != topRow)
+                StoreRow();
+        }
+    #endregion
 		#endregion
 	}	
 }
