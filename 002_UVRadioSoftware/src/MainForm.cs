@@ -369,7 +369,7 @@ namespace UV_Radio_Software
             {
                 bufBand[i].SetBounds(43 + i / 6 * 150, 34 + i % 6 * 40, 130, 23);
                 bufBand[i].Text = (i == 0 ? 174 : 170 + i * 10) + "-" + (180 + i * 10) + "MHz";
-                bufBand[i].CheckStateChanged += CH_CheckedChanged;
+                bufBand[i].CheckedChanged += CH_CheckedChanged;
             }
             tabPage3.Controls.AddRange(bufBand);
             tabPage3.Controls.Add(label1 = new Label());
