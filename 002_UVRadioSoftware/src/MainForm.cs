@@ -346,7 +346,6 @@ namespace UV_Radio_Software
                 listChannel.Items.Add(new ListViewItem(row));
             }
             listChannel.MouseClick += listChannel_MouseClick;
-            listChannel.MouseWheel += (s, e) => StoreRow();
             Control[] editors = { txtRxFreq = new TextBox(), cboxRxSub = new ComboBox(), txtTxFreq = new TextBox(), cboxTxSub = new ComboBox(),
                 cboxPower = new ComboBox(), cboxTxLimit = new ComboBox(), cboxBand = new ComboBox(), cboxScan = new ComboBox(),
                 cboxHopping = new ComboBox(), cboxDcsInput = new ComboBox(), txtDcsCode = new TextBox() };
