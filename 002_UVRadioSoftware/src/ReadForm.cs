@@ -83,17 +83,19 @@ namespace UV_Radio_Software
         /// <summary>
         /// Runs on the UI thread once the transfer ended; error is null when every block went right.
         /// </summary>
-        protected virtual void Finish(string error)
+        private void Finish(string error)
         {
             if (error == null)
-            {
-                Array.Copy(image, pParentWin.bufConfigSave, 48);
-                Array.Copy(image, 48, pParentWin.bufChInfo, 0, pParentWin.bufChInfo.Length);
-                DialogResult = DialogResult.OK;
-                return;
-            }
-            MessageBox.Show(this, error, Text);
-            DialogResult = DialogResult.Cancel;
+                Store();
+            else
+                MessageBox.Show(this, error, Text);
+            DialogResult = error == null ? DialogResult.OK : DialogResult.Cancel;
+        }
+
+        protected virtual void Store()
+        {
+            Array.Copy(image, pParentWin.bufConfigSave, 48);
+            Array.Copy(image, 48, pParentWin.bufChInfo, 0, pParentWin.bufChInfo.Length);
         }
     }
 }

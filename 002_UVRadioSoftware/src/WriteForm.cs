@@ -30,11 +30,11 @@ namespace UV_Radio_Software
                 throw new Exception((pParentWin.Language == 0 ? "写入被拒绝, 地址 " : "Block refused at address ") + addr.ToString("X4"));
         }
 
-        protected override void Finish(string error)
+        /// <summary>
+        /// A write changes nothing in MainForm.
+        /// </summary>
+        protected override void Store()
         {
-            if (error != null)
-                MessageBox.Show(this, error, Text);
-            DialogResult = error == null ? DialogResult.OK : DialogResult.Cancel;
         }
     }
 }
