@@ -44,9 +44,11 @@ namespace UV_Radio_Software
                 if (!IsRegeditItemExist("software", name))
                 {
                     Microsoft.Win32.RegistryKey software = localmachine.CreateSubKey("software\\" + name);
+                    software.Close();
                 }
                 Microsoft.Win32.RegistryKey runValue = localmachine.OpenSubKey("software\\" + name, true);
                 runValue.SetValue(name, value);
+                runValue.Close();
             }
             catch (Exception err)
             {
@@ -64,6 +66,7 @@ namespace UV_Radio_Software
             // value.
             Microsoft.Win32.RegistryKey aimdir = software.OpenSubKey(subKey);
             subkeyNames = aimdir.GetSubKeyNames();
+            aimdir.Close();
             foreach (string keyName in subkeyNames)
             {
                 if (keyName.Equals(value))
@@ -89,8 +92,9 @@ namespace UV_Radio_Software
                 {
                     return string.Empty;
                 }
-                Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("software\\" + name, true);
+                Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("software\\" + name);
                 string value = software.GetValue(name).ToString();
+                software.Close();
                 return value;
             }
             catch (Exception err)
@@ -386,7 +390,7 @@ namespace UV_Radio_Software
     /// </summary>
     public bool CheckRxFreq(string s)
         {
-            if (s.Length < 3)
+            if (s.Length < 3 || s.Length > 9)
                 return false;
 
             if (s.Length == 3)
@@ -445,7 +449,7 @@ namespace UV_Radio_Software
     /// </summary>
     public bool CheckTxFreq(string s, string rxfreq)
         {
-            if (s.Length < 3)
+            if (s.Length < 3 || s.Length > 9)
                 return false;
             if (s.Length == 3)
             {
