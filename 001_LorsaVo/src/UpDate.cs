@@ -38,7 +38,7 @@ namespace LorsaVo
             {
                 // Next() is never negative, so both remainders stay in range.
                 int num = random.Next();
-                if (num % 2 == 0)
+                if (random.Next() % 2 == 0)
                 {
                     str = str + (((char)(0x30 + ((ushort)(num % 10)))));
                 }
