@@ -37,4 +37,4 @@ ls -l /proc/$rp/fd 2>/dev/null | grep -q "$pts" || { cat "$dir/radio.log" >&2; s
 echo "PORT=$dir/port"
 echo "IMAGE=$img"
 echo "Start the program (from the repo root) with:"
-echo "LD_PRELOAD=$shim mono 002_UVRadioSoftware/bin/Release/net48/UVRadioSoftware.exe"
+echo "LD_PRELOAD=$shim mono UV_Radio_Software/bin/Release/net48/UV_Radio_Software.exe"
