@@ -25,29 +25,29 @@ namespace LorsaVo
         /// </summary>
         private string GenerateCheckCode(int codeCount)
         {
-            string str = string.Empty;
+            string code = string.Empty;
             // Adding and then bumping rep gives calls made within the same clock tick different
             // seeds, so repeated calls don't return the same code.
-            long num2 = DateTime.Now.Ticks + this.rep;
+            long seed = DateTime.Now.Ticks + this.rep;
             this.rep++;
             // The shift uses rep after the increment, and C# masks a long shift count to its low 6
             // bits.
-            Random random = new Random(((int)(num2 & 0xffffffffL)) | ((int)(num2 >> this.rep)));
+            Random random = new Random((int)(seed & 0xffffffffL) | (int)(seed >> this.rep));
             // A codeCount of zero or less returns an empty string.
             for (int i = 0; i < codeCount; i++)
             {
                 // Next() is never negative, so both remainders stay in range.
-                int num = random.Next();
+                int draw = random.Next();
                 if (random.Next() % 2 == 0)
                 {
-                    str = str + (((char)(0x30 + ((ushort)(num % 10)))));
+                    code += (char)('0' + draw % 10);
                 }
                 else
                 {
-                    str = str + (((char)(0x41 + ((ushort)(num % 0x1a)))));
+                    code += (char)('A' + draw % 26);
                 }
             }
-            return str;
+            return code;
         }
     }
 }
