@@ -61,21 +61,21 @@ namespace UV_Radio_Software
         private bool IsRegeditItemExist(string subKey, string value)
         {
             string[] subkeyNames;
-            Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.LocalMachine;
+            Microsoft.Win32.RegistryKey localmachine = Microsoft.Win32.Registry.LocalMachine;
             // Looks only for a direct subkey of HKLM\<subKey> whose name is equal to the given
             // value.
-            Microsoft.Win32.RegistryKey aimdir = software.OpenSubKey(subKey);
+            Microsoft.Win32.RegistryKey aimdir = localmachine.OpenSubKey(subKey);
             subkeyNames = aimdir.GetSubKeyNames();
             aimdir.Close();
             foreach (string keyName in subkeyNames)
             {
                 if (keyName.Equals(value))
                 {
-                    software.Close();
+                    localmachine.Close();
                     return true;
                 }
             }
-            software.Close();
+            localmachine.Close();
             return false;
         }
         /// <summary>
