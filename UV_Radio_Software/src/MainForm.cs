@@ -363,13 +363,11 @@ namespace UV_Radio_Software
             {
                 if (s.Length < 3)
                 {
-                    str = "";
-                    return str;
+                    return "";
                 }
                 if (s.Length == 3 || s.Length == 4)
                 {
-                    str = s.Substring(0, 3) + ".00000";
-                    return str;
+                    return s.Substring(0, 3) + ".00000";
                 }
                 str = s;
                 for (int i = 0; i < (9 - s.Length); i++)
@@ -379,8 +377,7 @@ namespace UV_Radio_Software
             }
             catch (Exception)
             {
-                str = "";
-                return str;
+                return "";
             }
             return str;
         }
@@ -601,47 +598,39 @@ namespace UV_Radio_Software
     /// </summary>
     public string SubaudioToList(string s)
         {
-                string str = "";
                 if (s[0]=='D')
                 {
-                    str = s;
-                    return str;
+                    return s;
                 }
                 else if (s.Length == 2)
                 {
-                    str = s + ".0";
-                    return str;
+                    return s + ".0";
                 }
                 else if (s.Length == 3)
                 {
                     if (s[2] == '.')
                     {
-                        str = s + "0";
-                        return str;
+                        return s + "0";
                     }
                     else
                     {
-                        str = s + ".0";
-                        return str;
+                        return s + ".0";
                     }
                 }
                 else if (s.Length == 4)
                 {
                     if (s[3] == '.')
                     {
-                        str = s + "0";
-                        return str;
+                        return s + "0";
                     }
                     else
                     {
-                        str = s;
-                        return str;
+                        return s;
                     }
                 }
                 else
                 {
-                    str = s;
-                    return str;
+                    return s;
                 } 
         }
     public int SaveSubaudio(string Subaudio, bool encodeflag)
