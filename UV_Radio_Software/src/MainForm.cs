@@ -648,9 +648,9 @@ namespace UV_Radio_Software
                 {
                     // A DCS code is three octal digits plus N or I, e.g. "D023N" -> 0*64 + 2*8 + 3
                     // = 19, then 0x1000 for N (0x2000 for I) = 0x1013.
-                    arrayNumber = ((byte)Subaudio[1] - 0x30) * 64 +
-                                    ((byte)Subaudio[2] - 0x30) * 8 +
-                                    ((byte)Subaudio[3] - 0x30);
+                    arrayNumber = (Subaudio[1] - '0') * 64 +
+                                    (Subaudio[2] - '0') * 8 +
+                                    (Subaudio[3] - '0');
                     arrayNumber &= 0x0fff;
                     if (Subaudio[4] == 'I')
                         arrayNumber |= 0x2000;
@@ -773,12 +773,12 @@ namespace UV_Radio_Software
                 cboxBackLightOnOff.SelectedIndex = (bufpara[38] >> 7) & 0x01;
                 cboxBackLight.SelectedIndex = (bufpara[38]) & 0x3f;
 
-                temp = (int)bufpara[39];
+                temp = bufpara[39];
                 temp <<= 8; temp += bufpara[40];
                 temp <<= 8; temp += bufpara[41];
                 temp <<= 8; temp += bufpara[42];
                 // Inverse of the offset packing in SaveData, e.g. 0x0007A120 = 500000 -> 5.0.
-                numOffsetFreq.Value = (decimal)(double)(temp / 100000.0);
+                numOffsetFreq.Value = (decimal)(temp / 100000.0);
                 
                 cboxFreqStep.SelectedIndex = (bufpara[43] >> 4);
                 cboxScrambCode.SelectedIndex = bufpara[43] & 0x0f;
@@ -792,7 +792,7 @@ namespace UV_Radio_Software
 
                 temp = bufpara[46] & 0x1f;
                 temp <<= 8; temp += bufpara[47];
-                numRadioFreq.Value = (decimal)(double)(temp / 10.0);
+                numRadioFreq.Value = (decimal)(temp / 10.0);
             }
             catch (Exception)
             {

@@ -498,9 +498,9 @@ namespace UV_Radio_Software
             for (i = 0; i < 23; i++)
             {
                 if (bufBand[i].CheckState == CheckState.Checked)
-                    pParentWin.bufConfigSave[i] = (byte)0;
+                    pParentWin.bufConfigSave[i] = 0;
                 else
-                    pParentWin.bufConfigSave[i] = (byte)0xff;
+                    pParentWin.bufConfigSave[i] = 0xff;
             }
         }
         #endregion
