@@ -201,7 +201,7 @@ namespace UV_Radio_Software
         public MainForm()
         {
             InitializeComponent();
-            for (int i = 0; i < 512; i++)
+            for (int i = 0; i < DCS_NO.Length; i++)
                 DCS_NO[i] = "D" + Convert.ToString(i, 8).PadLeft(3, '0');
             labCom.Text = ReadFromRegistry(PortKey);
             SetLanguage(Language);

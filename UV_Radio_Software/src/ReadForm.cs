@@ -94,8 +94,8 @@ namespace UV_Radio_Software
 
         protected virtual void Store()
         {
-            Array.Copy(image, pParentWin.bufConfigSave, 48);
-            Array.Copy(image, 48, pParentWin.bufChInfo, 0, pParentWin.bufChInfo.Length);
+            Array.Copy(image, pParentWin.bufConfigSave, pParentWin.bufConfigSave.Length);
+            Array.Copy(image, pParentWin.bufConfigSave.Length, pParentWin.bufChInfo, 0, pParentWin.bufChInfo.Length);
         }
     }
 }

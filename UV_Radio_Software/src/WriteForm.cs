@@ -12,7 +12,7 @@ namespace UV_Radio_Software
         public WriteForm(MainForm WinMain) : base(WinMain)
         {
             WinMain.bufConfigSave.CopyTo(image, 0);
-            WinMain.bufChInfo.CopyTo(image, 48);
+            WinMain.bufChInfo.CopyTo(image, WinMain.bufConfigSave.Length);
             Text = WinMain.Language == 0 ? "写频" : "Write";
         }
 
